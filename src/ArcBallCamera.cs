@@ -178,3 +178,15 @@ public static class QuaternionHelper
 
 
 }// QuaternionHelper
+
+/// <summary>
+/// Moves a vector in the directions a quaternion points. The quaternion is used as given, not
+/// normalized, so a non-round 'camera surface' from QuaternionHelper also scales the vector.
+/// </summary>
+public static class Vector3Helper
+{
+	public static Vector3 Transform(Vector3 position, Quaternion rotation)
+	{
+		return rotation * position;
+	}
+}// Vector3Helper
