@@ -24,7 +24,7 @@ public class backToSplineCamera : MonoBehaviour {
 		theColor = Color.cyan;
 
         _spriteRenderer = null;
-        if (_spriteRenderer) {
+        if (!_spriteRenderer) {
             _spriteRenderer = GetComponent<SpriteRenderer>();
         }
         

@@ -30,7 +30,7 @@ public class cameraChangeGUI : MonoBehaviour {
 		theColor = Color.cyan;
         
         _spriteRenderer = null;
-        if (_spriteRenderer) {
+        if (!_spriteRenderer) {
             _spriteRenderer = GetComponent<SpriteRenderer>();
         }
         

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -7,12 +8,13 @@ using Xunit;
 /// <summary>
 /// Each test starts from an empty scene and builds its objects as a scene would: each with a sprite,
 /// a collider and an animation, its scripts added while it is inactive and their fields set, then
-/// activated.
+/// activated. Every scene holds the "bombScoreScene" object that gamestate looks for.
 /// </summary>
 public abstract class Scene {
 
 	protected Scene() {
 		Host.Reset();
+		Add<bombScore>(Obj("bombScoreScene"));
 	}
 
 	protected static GameObject Obj(string name = "object") {
@@ -49,5 +51,28 @@ public abstract class Scene {
 	protected static void Release() {
 		Host.mouseHeld[0] = false;
 		Frame();
+	}
+
+	// Button 0 held for one frame with the pointer at a point on the screen.
+	protected static void Hold(float x, float y) {
+		Host.pointer = new Vector2(x, y);
+		Host.mouseHeld[0] = true;
+		Frame();
+	}
+
+	protected static StringWriter Log() {
+		StringWriter log = new StringWriter();
+		System.Console.SetOut(log);
+		return log;
+	}
+
+	protected static void Near(Vector3 expected, Vector3 actual) {
+		Assert.Equal(expected.x, actual.x, 3);
+		Assert.Equal(expected.y, actual.y, 3);
+		Assert.Equal(expected.z, actual.z, 3);
+	}
+
+	protected static Vector3 Forward(Transform transform) {
+		return transform.rotation * new Vector3(0, 0, 1);
 	}
 }
