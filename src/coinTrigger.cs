@@ -33,25 +33,25 @@ public class coinTrigger : MonoBehaviour {
 				nextGUI[i].gameObject.GetComponent<Collider>().enabled = true;
 				nextGUI[i].SetActive(true);
 			}
-		}
 
-		if(activateObjects != null)
-		{
-			for(int i = 0; i != activateObjects.Length; i++)
+			if(activateObjects != null)
 			{
-			
-				if(activateObjects[i].activeSelf != true)
+				for(int i = 0; i != activateObjects.Length; i++)
 				{
-					activateObjects[i].SetActive(true);
-				}
-				else
-				{
-					activateObjects[i].SetActive(false);
+				
+					if(activateObjects[i].activeSelf != true)
+					{
+						activateObjects[i].SetActive(true);
+					}
+					else
+					{
+						activateObjects[i].SetActive(false);
+					}
 				}
 			}
-		}
 
-		// Turning itself off ends Update after one pass; the checks rerun only when reactivated.
-		gameObject.SetActive(false);
+			// Turning itself off once every target has paid ends Update, so the reveal happens once.
+			gameObject.SetActive(false);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,12 @@ public abstract class Scene {
 		bool active = go.activeSelf;
 		go.SetActive(false);
 		T script = go.AddComponent<T>();
+		// A scene gives each array field that it does not set an empty array.
+		foreach (FieldInfo field in typeof(T).GetFields()) {
+			if (field.FieldType.IsArray && field.GetValue(script) == null) {
+				field.SetValue(script, System.Array.CreateInstance(field.FieldType.GetElementType(), 0));
+			}
+		}
 		if (set != null) {
 			set(script);
 		}
