@@ -32,9 +32,9 @@ using UnityEngine;
 		if (Finished)
 			return "00 : 00.00";
 		
-		// Minutes only count above 60, so exactly 60.0 seconds shows as "00 : 00.00".
+		// Minutes count from 60 seconds on, so exactly 60.0 seconds shows as "01 : 00.00".
 		int mins = 0;
-		if(_timer > 60)
+		if(_timer >= 60)
 			mins = Mathf.FloorToInt(_timer/60);
 		
 		return mins.ToString("00") + " : " +  (_timer % 60).ToString("00.00");
