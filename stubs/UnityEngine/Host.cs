@@ -19,8 +19,8 @@ namespace UnityEngine {
 		public static List<Tuple<string, Color>> labels = new List<Tuple<string, Color>>();
 		public static bool quitAsked;
 
-		public static float time { get; private set; }
-		public static int frame { get; private set; }
+		internal static float time { get; private set; }
+		internal static int frame { get; private set; }
 
 		internal static List<GameObject> scene = new List<GameObject>();
 		internal static List<Tuple<MonoBehaviour, string, float>> invokes = new List<Tuple<MonoBehaviour, string, float>>();
