@@ -26,7 +26,7 @@ public class RotateCamera : MonoBehaviour {
 		if (target) {
 			
 			if (!resetting && Input.GetMouseButtonUp (1)) {
-				resetting = false;
+				resetting = true;
 				endX = x;
 				endY = y;
 				resetTimer = 0;

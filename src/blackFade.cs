@@ -46,6 +46,7 @@ public class blackFade : MonoBehaviour {
 				}
 				else
 				{
+					fadeValue = 0;
 					isFading = false;
 				}
 				

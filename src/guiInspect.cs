@@ -57,14 +57,14 @@ public class guiInspect : MonoBehaviour {
 
 
 
-		// success follows the camera mode on every frame. If both mode flags are true, arc-ball
-		// wins because it is checked last.
+		// success is cleared in spline mode and set once on the frame arc-ball mode begins, so a
+		// trigger counts it once. If both mode flags are true, arc-ball wins because it is checked last.
 		if (cameraManager.useSplineCamera == true) {
 			active = true;
 			success = false;
 		} 
 
-		if (cameraManager.useArchBallCamera == true) {
+		if (cameraManager.useArchBallCamera == true && active == true) {
 			active = false;
 			success = true;
 		} 

@@ -38,7 +38,7 @@ public class inspectTurnOffGUI : MonoBehaviour {
 		}
 		
 		
-		// When both links are set, this later check decides the final state on every frame.
+		// When both links are set, this later check hides the objects only if the inspect has no success.
 		if (theInspectCloserGUI != null) {
 			
 			if (theInspectCloserGUI.active == true) {
@@ -48,7 +48,7 @@ public class inspectTurnOffGUI : MonoBehaviour {
 					objectsToggle [i].SetActive (true);
 					
 				}
-			} else {
+			} else if (theInspectGUI == null || theInspectGUI.success == false) {
 				
 				for (int i = 0; i != objectsToggle.Length; i++) {
 					

@@ -56,6 +56,7 @@ public class textFade : MonoBehaviour {
 				}
 				else		//if the game object has been faded in for its paramatered time
 				{
+					fadeValue = 0.0f;
 					isFading = false;	//stop fading effect
 				}
 

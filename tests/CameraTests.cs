@@ -91,6 +91,14 @@ public class CameraTests : Scene {
 		Assert.False(inspect.GetComponent<SpriteRenderer>().enabled);
 		Assert.False(inspect.collider.enabled);
 		Assert.True(inspect.success);
+		// While the arc-ball stays on, the inspect counts once towards a trigger.
+		newguiClick click = Add<newguiClick>(set: c => c.Visible = true);
+		guiTrigger trigger = Add<guiTrigger>(set: t => { t.cameraTriggers = new[] { inspect }; t.clickTriggers = new[] { click }; });
+		Release();
+		Frame();
+		Assert.True(trigger.gameObject.activeSelf);
+		Press(click.gameObject);
+		Assert.False(trigger.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -179,6 +187,12 @@ public class CameraTests : Scene {
 		Host.axes["Mouse Y"] = -90;
 		Frame();
 		Near(new Vector3(1, 12, 3), eye.transform.position);
+		// Letting go eases the camera back over a second to where the button went down.
+		Host.mouseHeld[1] = false;
+		for (int i = 0; i != 4; i++) {
+			Frame();
+		}
+		Near(new Vector3(1, 2, -7), eye.transform.position);
 	}
 
 	[Fact]

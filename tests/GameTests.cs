@@ -102,6 +102,8 @@ public class GameTests : Scene {
 			Add<blackFade>(set: f => f.fadeSpeed = 1),
 			Add<textFade>(set: f => f.fadeSpeed = 1)
 		};
+		// The last frame before 0.9 seconds leaves alpha near 0.03, and the fade-in still switches off.
+		Component[] uneven = { Add<blackFade>(set: f => { f.fadeIn = true; f.fadeSpeed = 0.9f; }), Add<textFade>(set: f => { f.fadeIn = true; f.fadeSpeed = 0.9f; }) };
 		for (int i = 0; i != 8; i++) {
 			Frame(1 / 16f);
 		}
@@ -111,5 +113,6 @@ public class GameTests : Scene {
 		}
 		Assert.Equal(new[] { false, false, true, true }, fades.Select(f => f.gameObject.activeSelf));
 		Assert.Equal(new[] { 1f, 1f }, fades.Skip(2).Select(f => f.renderer.material.color.a));
+		Assert.All(uneven, f => Assert.False(f.gameObject.activeSelf));
 	}
 }
