@@ -85,7 +85,7 @@ public class backToSplineCamera : MonoBehaviour {
 		if(objectsToActivate != null){
 			for(int i =0; i != objectsToActivate.Length; i++){
 				
-				cameraChangeGUI guiComponent = new cameraChangeGUI();
+				cameraChangeGUI guiComponent;
 				
 				if(objectsToActivate[i] != null){
 					objectsToActivate[i].gameObject.SetActive(true);
